@@ -160,8 +160,8 @@ namespace UnityEngine
 
     public Ray ScreenPointToRay(Vector3 position)
     {
-      float x = position.x - Screen.width / 2f;
-      return new Ray(new Vector3(x, position.y - Screen.height / 2f, 0f), new Vector3(0f, 0f, 1f));
+      Vector3 origin = new Vector3(position.x - Screen.width / 2f, position.y - Screen.height / 2f, 0f);
+      return new Ray(origin, new Vector3(0f, 0f, 1f));
     }
   }
 
