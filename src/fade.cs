@@ -24,10 +24,9 @@ public class fade : UnityEngine.MonoBehaviour
     // At 0.2 per second, opaque to clear takes 5 seconds; the clamp holds alpha at 0.
     this.alpha += this.fadeDir * this.fadeSpeed * UnityEngine.Time.deltaTime;
     this.alpha = UnityEngine.Mathf.Clamp01(this.alpha);
-    float alpha_1 = this.alpha;
     UnityEngine.Color color = UnityEngine.GUI.color;
     // Only alpha is changed, so the texture keeps its own colours.
-    color.a = alpha_1;
+    color.a = this.alpha;
     UnityEngine.GUI.color = color;
     // A lower depth draws on top of GUI scripts with higher depth values.
     UnityEngine.GUI.depth = this.drawDepth;
