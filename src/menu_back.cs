@@ -18,7 +18,6 @@ public class menu_back : UnityEngine.MonoBehaviour
     if (UnityEngine.Input.GetMouseButtonDown(0))
     {
       UnityEngine.RaycastHit hit;
-      hit = new UnityEngine.RaycastHit();
       // Needs a camera tagged MainCamera in the scene.
       UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
       // Only the nearest collider on the ray counts, so anything in front hides the tagged object.

@@ -17,7 +17,6 @@ public class skip : UnityEngine.MonoBehaviour
     if (UnityEngine.Input.GetMouseButtonDown(0))
     {
       UnityEngine.RaycastHit hit;
-      hit = new UnityEngine.RaycastHit();
       UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
       // Only the nearest collider counts; one object has one tag, so at most one scene loads.
       if (UnityEngine.Physics.Raycast(ray, out hit))

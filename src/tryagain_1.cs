@@ -17,7 +17,6 @@ public class tryagain_1 : UnityEngine.MonoBehaviour
     if (UnityEngine.Input.GetMouseButtonDown(0))
     {
       UnityEngine.RaycastHit hit;
-      hit = new UnityEngine.RaycastHit();
       UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
       if (UnityEngine.Physics.Raycast(ray, out hit))
       {
